@@ -34,5 +34,15 @@ namespace Fenvarex.Bm3.General.Tests {
             }
         }
 
+        [Fact]
+        public void GetWindowNormalGivesTheBoundsOfAShownWindow () {
+            var bounds = new Rectangle (10, 20, 300, 200);
+            using (var form = Shown (new Form { Bounds = bounds })) {
+                var hwnd = form.Handle.ToInt32 ();
+                Assert.Equal (bounds, Win32.GetWindowNormalRectangle (hwnd));
+                Assert.Equal (bounds.Location, Win32.GetWindowNormalLocation (hwnd));
+                Assert.Equal (bounds.Size, Win32.GetWindowNormalSize (hwnd));
+            }
+        }
     }
 }
