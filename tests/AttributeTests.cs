@@ -43,7 +43,7 @@ namespace Fenvarex.Bm3.General.Tests {
         public void ParameterAdditionBuildsBoundsByTypeName () {
             var a = Read<ParameterAdditionAttribute> ("Scale");
             Assert.Equal (0.5f, a.MinValue);
-            Assert.Equal ("", a.MaxValue.ToString ());
+            Assert.Equal ("", Assert.IsType<System.Text.StringBuilder> (a.MaxValue).ToString ());
             Assert.Equal (NumberType.Real, a.NumberType);
             Assert.Equal (CurveKindType.Trigger, a.CurveKindType);
         }
