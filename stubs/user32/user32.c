@@ -24,6 +24,7 @@ static int ignore_error(Display *display, XErrorEvent *event) {
 /* Returns 0 and leaves the structure as it is for a window that X doesn't know. */
 int GetWindowPlacement(int32_t hwnd, WINDOWPLACEMENT *placement) {
     Display *display = XOpenDisplay(NULL);
+    Window window = (uint32_t)hwnd;
     XWindowAttributes attributes;
     Window child;
     int x, y, found;
@@ -31,8 +32,8 @@ int GetWindowPlacement(int32_t hwnd, WINDOWPLACEMENT *placement) {
         return 0;
     x_error = 0;
     XErrorHandler previous = XSetErrorHandler(ignore_error);
-    found = XGetWindowAttributes(display, (Window)(uint32_t)hwnd, &attributes) && !x_error
-        && XTranslateCoordinates(display, (Window)(uint32_t)hwnd, attributes.root, 0, 0, &x, &y, &child) && !x_error;
+    found = XGetWindowAttributes(display, window, &attributes) && !x_error
+        && XTranslateCoordinates(display, window, attributes.root, 0, 0, &x, &y, &child) && !x_error;
     XSetErrorHandler(previous);
     XCloseDisplay(display);
     if (!found)
