@@ -172,20 +172,20 @@ namespace Fenvarex.Bm3.General {
         /// whatever covers them.
         /// </summary>
         public static Bitmap CaptureControl (Control ctrl) {
-            Graphics graDest = ctrl.CreateGraphics ();
-            // Width or height 0, as when minimised, makes the Bitmap constructor throw.
-            Bitmap result = new Bitmap (ctrl.ClientRectangle.Width, ctrl.ClientRectangle.Height, graDest);
-            Graphics graSrc = Graphics.FromImage (result);
-            IntPtr dc1 = graDest.GetHdc ();
-            IntPtr dc2 = graSrc.GetHdc ();
-            // Both device contexts must be released before the Graphics objects are disposed,
-            // hence this order.
-            BitBlt (dc2, 0, 0, result.Width, result.Height, dc1, 0, 0, SRCCOPY);
-            graDest.ReleaseHdc (dc1);
-            graSrc.ReleaseHdc (dc2);
-            graSrc.Dispose ();
-            graDest.Dispose ();
-            return result;
+            using (Graphics graDest = ctrl.CreateGraphics ()) {
+                // Width or height 0, as when minimised, makes the Bitmap constructor throw.
+                Bitmap result = new Bitmap (ctrl.ClientRectangle.Width, ctrl.ClientRectangle.Height, graDest);
+                Graphics graSrc = Graphics.FromImage (result);
+                IntPtr dc1 = graDest.GetHdc ();
+                IntPtr dc2 = graSrc.GetHdc ();
+                // Both device contexts must be released before the Graphics objects are disposed,
+                // hence this order.
+                BitBlt (dc2, 0, 0, result.Width, result.Height, dc1, 0, 0, SRCCOPY);
+                graDest.ReleaseHdc (dc1);
+                graSrc.ReleaseHdc (dc2);
+                graSrc.Dispose ();
+                return result;
+            }
         }
     }
 }
