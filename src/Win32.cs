@@ -134,26 +134,26 @@ namespace Fenvarex.Bm3.General {
         /// maximised.
         /// </summary>
         public static System.Drawing.Rectangle GetWindowNormalRectangle (int hwnd) {
-            WINDOWPLACEMENT App = new WINDOWPLACEMENT ();
+            WINDOWPLACEMENT placement = new WINDOWPLACEMENT ();
             // Length must be set before the call; the API reads it as the structure size.
-            App.Length = Marshal.SizeOf (App);
+            placement.Length = Marshal.SizeOf (placement);
             // The return value is ignored; on failure the rectangle is all zeros.
-            GetWindowPlacement (hwnd, ref App);
+            GetWindowPlacement (hwnd, ref placement);
             return new System.Drawing.Rectangle (
-                new System.Drawing.Point (App.rcNormalPosition.left, App.rcNormalPosition.top),
-                new System.Drawing.Size (App.rcNormalPosition.right - App.rcNormalPosition.left, App.rcNormalPosition.bottom - App.rcNormalPosition.top));
+                new System.Drawing.Point (placement.rcNormalPosition.left, placement.rcNormalPosition.top),
+                new System.Drawing.Size (placement.rcNormalPosition.right - placement.rcNormalPosition.left, placement.rcNormalPosition.bottom - placement.rcNormalPosition.top));
         }
         public static System.Drawing.Point GetWindowNormalLocation (int hwnd) {
-            WINDOWPLACEMENT App = new WINDOWPLACEMENT ();
-            App.Length = Marshal.SizeOf (App);
-            GetWindowPlacement (hwnd, ref App);
-            return new System.Drawing.Point (App.rcNormalPosition.left, App.rcNormalPosition.top);
+            WINDOWPLACEMENT placement = new WINDOWPLACEMENT ();
+            placement.Length = Marshal.SizeOf (placement);
+            GetWindowPlacement (hwnd, ref placement);
+            return new System.Drawing.Point (placement.rcNormalPosition.left, placement.rcNormalPosition.top);
         }
         public static System.Drawing.Size GetWindowNormalSize (int hwnd) {
-            WINDOWPLACEMENT App = new WINDOWPLACEMENT ();
-            App.Length = Marshal.SizeOf (App);
-            GetWindowPlacement (hwnd, ref App);
-            return new System.Drawing.Size (App.rcNormalPosition.right - App.rcNormalPosition.left, App.rcNormalPosition.bottom - App.rcNormalPosition.top);
+            WINDOWPLACEMENT placement = new WINDOWPLACEMENT ();
+            placement.Length = Marshal.SizeOf (placement);
+            GetWindowPlacement (hwnd, ref placement);
+            return new System.Drawing.Size (placement.rcNormalPosition.right - placement.rcNormalPosition.left, placement.rcNormalPosition.bottom - placement.rcNormalPosition.top);
         }
         /// <summary>
         /// Depth-first and pre-order: each control comes right before its descendants; the top
