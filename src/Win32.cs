@@ -172,18 +172,18 @@ namespace Fenvarex.Bm3.General {
         /// whatever covers them.
         /// </summary>
         public static Bitmap CaptureControl (Control ctrl) {
-            using (Graphics graDest = ctrl.CreateGraphics ()) {
+            using (Graphics graSrc = ctrl.CreateGraphics ()) {
                 // Width or height 0, as when minimised, makes the Bitmap constructor throw.
-                Bitmap result = new Bitmap (ctrl.ClientRectangle.Width, ctrl.ClientRectangle.Height, graDest);
-                Graphics graSrc = Graphics.FromImage (result);
-                IntPtr dc1 = graDest.GetHdc ();
-                IntPtr dc2 = graSrc.GetHdc ();
+                Bitmap result = new Bitmap (ctrl.ClientRectangle.Width, ctrl.ClientRectangle.Height, graSrc);
+                Graphics graDest = Graphics.FromImage (result);
+                IntPtr dcSrc = graSrc.GetHdc ();
+                IntPtr dcDest = graDest.GetHdc ();
                 // Both device contexts must be released before the Graphics objects are disposed,
                 // hence this order.
-                BitBlt (dc2, 0, 0, result.Width, result.Height, dc1, 0, 0, SRCCOPY);
-                graDest.ReleaseHdc (dc1);
-                graSrc.ReleaseHdc (dc2);
-                graSrc.Dispose ();
+                BitBlt (dcDest, 0, 0, result.Width, result.Height, dcSrc, 0, 0, SRCCOPY);
+                graSrc.ReleaseHdc (dcSrc);
+                graDest.ReleaseHdc (dcDest);
+                graDest.Dispose ();
                 return result;
             }
         }
