@@ -28,7 +28,7 @@ namespace Fenvarex.Bm3.General {
         public ParameterAdditionAttribute (string min_class_name, object[] min_arg_array, string max_class_name, object[] max_arg_array, NumberType number_type, CurveKindType curve_kind_type) {
             NumberType = number_type;
             CurveKindType = curve_kind_type;
-            if (min_class_name != null && min_class_name.GetType () == typeof (string)) {
+            if (min_class_name != null) {
                 // A null argument array calls the parameterless constructor instead of passing an
                 // empty argument list.
                 MinValue = min_arg_array != null ?
@@ -42,7 +42,7 @@ namespace Fenvarex.Bm3.General {
                     MinValue = ((FloatCarry)MinValue).Value;
                 }
             }
-            if (max_class_name != null && max_class_name.GetType () == typeof (string)) {
+            if (max_class_name != null) {
                 MaxValue = max_arg_array != null ?
                     DotNet.Instance.CreateInstanceFromTypename (max_class_name, max_arg_array) :
                     DotNet.Instance.CreateInstanceFromTypename (max_class_name);
