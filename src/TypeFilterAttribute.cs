@@ -20,7 +20,7 @@ namespace Fenvarex.Bm3.General {
 
         public bool IsEnable (int v) {
             // Returns true when v is in the list; with no values given, always false.
-            return !(Array.IndexOf (enable_array_, v) == -1);
+            return Array.IndexOf (enable_array_, v) != -1;
         }
         string source_name_;
         int[] enable_array_;
