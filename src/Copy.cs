@@ -9,15 +9,13 @@ namespace Fenvarex.Bm3.General {
         /// Serialize throws.
         /// </summary>
         public static T DeepCopyClone<T>(T target) {
-            object result = null;
             using (MemoryStream ms = new MemoryStream()) {
                 var f = new BinaryFormatter();
                 f.Serialize(ms, target);
                 // Rewinds so Deserialize reads from the start of what was just written.
                 ms.Position = 0;
-                result = f.Deserialize(ms);
+                return (T)f.Deserialize(ms);
             }
-            return (T)result;
         }
     }
 }
