@@ -8,10 +8,10 @@ using System.Windows.Forms;
 /// </summary>
 namespace Fenvarex.Bm3.General {
     public static class Const {
+        /// <summary>
+        /// Channels are 0 to 1 floats, with alpha last.
+        /// </summary>
         public class Color {
-            /// <summary>
-            /// Channels are 0 to 1 floats, with alpha last.
-            /// </summary>
             static color_rgba black_ = new color_rgba (0, 0, 0, 1);
             static color_rgba white_ = new color_rgba (1, 1, 1, 1);
             static color_rgba red_ = new color_rgba (1, 0, 0, 1);
@@ -163,10 +163,10 @@ namespace Fenvarex.Bm3.General {
             public static float TimelineViewLifeSpace { get { return 0; } }
         }
 
+        /// <summary>
+        /// Sizes in pixels.
+        /// </summary>
         public class Size {
-            /// <summary>
-            /// Sizes in pixels.
-            /// </summary>
             public static int TimelineViewFrameBoxWidth { get { return 7; } }
             public static int TimelineViewFrameBoxHeight { get { return 16; } }
             public static int TimelineViewLifeBarHeight { get { return 12; } }
