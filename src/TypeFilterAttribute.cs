@@ -2,11 +2,11 @@ using Fenvarex.Dnml;
 using System;
 
 namespace Fenvarex.Bm3.General {
+    /// <summary>
+    /// Properties marked with this are enabled only for the listed values of the named source.
+    /// </summary>
     [AttributeUsage (AttributeTargets.Property, AllowMultiple = true, Inherited = false)]
     public class TypeFilterAttribute : Attribute {
-        /// <summary>
-        /// Properties marked with this are enabled only for the listed values of the named source.
-        /// </summary>
         public TypeFilterAttribute (string source_name, params int[] enable_array) {
             source_name_ = source_name;
             enable_array_ = enable_array;
